@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class SoundTextureChanger : MonoBehaviour
+{
+	
+	/// <summary>
+	/// Icons for the sound off and on states, meant for _target.
+	/// </summary>
+	public Texture _soundOFF;
+	public Texture _soundON;
+	public GUITexture _target;
+	// Use this for initialization
+	void Start ()
+	{
+		ChangeTexture();
+	}
+	
+	public void ChangeTexture ()
+	{
+	
+	}
+}
