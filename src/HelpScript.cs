@@ -5,7 +5,7 @@ public class HelpScript : MonoBehaviour {
 	bool delay_done; //this is so the user has a moment to look at the screen before the same click that brought them there dismisses.
 	// Use this for initialization
 	void Start () {
-
+		Invoke("Delay", 1f);
 	}
 	
 

@@ -27,6 +27,7 @@ public class IntegerInApps : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        GoogleIABManager.purchaseSucceededEvent += purchaseSucessEvent;
     }
 
     public void purchaseSucessEvent(GooglePurchase purchase)

@@ -383,6 +383,11 @@ public class Menu : MonoBehaviour
 			backValue = 0;
 			SettingsOut();
 		}
+		if(setting_sound.GetScreenRect().Contains(tap))
+		{
+			AudioListener.volume = AudioListener.volume == 0 ? 1 : 0;
+			setting_sound.GetComponent<SoundTextureChanger>().ChangeTexture();
+		}
 		
 		
 		for(int i=0;i<15;i++)

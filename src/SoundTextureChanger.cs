@@ -17,6 +17,6 @@ public class SoundTextureChanger : MonoBehaviour
 	
 	public void ChangeTexture ()
 	{
-	
+		_target.texture = AudioListener.volume == 0 ? _soundOFF : _soundON;
 	}
 }

@@ -219,7 +219,7 @@ public class SwipeControl : MonoBehaviour
 						
 					}
 					
-					for (int k = 1; k < prevSmoothValue.Length; k++) {
+					for (int k = prevSmoothValue.Length - 1; k > 0; k--) {
             			prevSmoothValue[k] = prevSmoothValue[k - 1];
         			}
         			
