@@ -49,8 +49,7 @@ public class iTween : MonoBehaviour
 		string[] axes = kind == "fade" ? new[] { "alpha" } : new[] { "x", "y" };
 		if (starts == null)
 			starts = axes.Select(Get).ToArray();
-		float duration = Number("time", 1f);
-		float t = duration > 0f ? Math.Min(1f, elapsed / duration) : 1f;
+		float t = Math.Min(1f, elapsed / Number("time", 1f));
 		float eased = Ease(args.ContainsKey("easeType") ? (EaseType)args["easeType"] : EaseType.easeOutExpo, t);
 		for (int i = 0; i < axes.Length; i++)
 		{

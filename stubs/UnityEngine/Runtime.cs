@@ -52,7 +52,6 @@ namespace UnityEngine
 		public static int GetInt(string key) => ints.TryGetValue(key, out int value) ? value : 0;
 		public static void SetInt(string key, int value) => ints[key] = value;
 		public static bool HasKey(string key) => ints.ContainsKey(key);
-		public static void DeleteAll() => ints.Clear();
 	}
 
 	public static class Resources
