@@ -21,7 +21,7 @@ public class SoundsManager : MonoBehaviour
 	}
 
 	private void OnDisable() {
-		if(_instance != null) {
+		if(_instance == this) {
 			_instance = null;
 		}
 	}

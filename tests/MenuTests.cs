@@ -15,6 +15,9 @@ public class MenuTests : SceneTest
 		Assert.Equal(new Vector3(0.01f, 0.03f, 0f), Where("PlayBtn"));
 		Assert.Contains("would show the MENU ad", Log);
 		Assert.Same(Object.FindObjectOfType<SoundsManager>(), SoundsManager._instance);
+		SoundsManager first = SoundsManager._instance;
+		Object.Destroy(new GameObject("Sounds2").AddComponent<SoundsManager>());
+		Assert.Same(first, SoundsManager._instance);
 	}
 
 	[Fact]
