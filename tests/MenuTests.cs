@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 7, 9 and 10, through the example's scene, taps and frames.
+// Menu's pages and buttons, through the example's scene, taps and frames.
 public class MenuTests : SceneTest
 {
 	[Fact]

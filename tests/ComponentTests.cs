@@ -1,8 +1,9 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 7, 8, 11 and 12 as the own-code mends let them run, and the fitting rules the jobs rest on.
-public class GapTests : SceneTest
+// The scene's other scripts: a paid purchase, the sound icon, the help overlay, the swipe row, and the
+// fitting rules that Menu rests on.
+public class ComponentTests : SceneTest
 {
 	[Fact]
 	public void APaidPurchaseAddsMoneyOrRemovesAds()
