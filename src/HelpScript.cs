@@ -23,9 +23,9 @@ public class HelpScript : MonoBehaviour {
 	}
 	public GUITexture FindAndFit(string buttonName)
 	{
-		GUITexture version = GameObject.Find(buttonName).guiTexture;
-		version.pixelInset = ScaleController.scaledRect(0f, 0f, version.gameObject.guiTexture.pixelInset.width, version.gameObject.guiTexture.pixelInset.height);
-		return version; 
+		GUITexture button = GameObject.Find(buttonName).guiTexture;
+		button.pixelInset = ScaleController.scaledRect(0f, 0f, button.gameObject.guiTexture.pixelInset.width, button.gameObject.guiTexture.pixelInset.height);
+		return button; 
 
 	}
 }
