@@ -84,7 +84,7 @@ public class SwipeControl : MonoBehaviour
 		
 		// smoothValue takes currentValue before it is replaced by startValue, so if the two differ
 		// the row eases from the old position to startValue.
-		smoothValue = float.Parse (currentValue.ToString ());
+		smoothValue = currentValue;
 		currentValue = startValue;
 		
 		startValue = currentValue;

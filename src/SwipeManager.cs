@@ -12,7 +12,7 @@ public class SwipeManager : MonoBehaviour {
 	public float minXPos;
 	public float xDist;
 	
-	private float swipeSmoothFactor = (float).01;	
+	private float swipeSmoothFactor = 0.01f;	
 	
 	public Transform[] obj = new Transform[0];
 
