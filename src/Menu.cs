@@ -100,9 +100,7 @@ public class Menu : MonoBehaviour
 			{
 				if(Level_Selected != "Level15")
 				{
-					dummy_levelnumber = Level_Selected.Substring(5,Level_Selected.Length-5);
-					dummy_levelnumber1 = int.Parse(dummy_levelnumber);
-					Level_Selected = "Level"+ (dummy_levelnumber1+1);
+					Level_Selected = "Level"+ (int.Parse(Level_Selected.Substring(5,Level_Selected.Length-5))+1);
 					levelcomplete =0;
 				}
 				else
@@ -242,8 +240,6 @@ public class Menu : MonoBehaviour
 	
 	public static bool onlyonce;
 	private float increment;
-	string dummy_levelnumber;
-	int dummy_levelnumber1;
 	public GameObject Bikes;
 	int modeclicked;
 	Vector3 intpos, secondpos;
